@@ -285,7 +285,7 @@ namespace Ralrolio.Evolution.WCF.Client.ServiceReference {
         }
         
         public System.Threading.Tasks.Task<ServiceInfo> GetInfoAsync() {
-            return base.Channel.GetInfoAsync();
+            return System.Threading.Tasks.Task.Run(() => this.GetInfo());
         }
     }
     
@@ -317,7 +317,7 @@ namespace Ralrolio.Evolution.WCF.Client.ServiceReference {
         }
         
         public System.Threading.Tasks.Task<InvokationResult> InvokeAsync(System.Guid sessionToken, string fullTypeName, string methodName, byte[] parameters, string returnFullTypeName) {
-            return base.Channel.InvokeAsync(sessionToken, fullTypeName, methodName, parameters, returnFullTypeName);
+            return System.Threading.Tasks.Task.Run(() => this.Invoke(sessionToken, fullTypeName, methodName, parameters, returnFullTypeName));
         }
     }
 }

@@ -1,0 +1,10 @@
+using System;
+
+namespace Ralrolio.Core.Domain.Entities
+{
+	[Serializable]
+	public class Entity
+	{
+		public int Id { get; set; }
+	}
+}

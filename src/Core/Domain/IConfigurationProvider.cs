@@ -1,0 +1,7 @@
+namespace Ralrolio.Core.Domain
+{
+	public interface IConfigurationProvider
+	{
+		object GetConfiguration();
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Ralrolio.Core.Domain
+{
+	public static class VariablesAccesibles
+	{
+		public static Guid SessionToken { get; set; }
+	}
+}
