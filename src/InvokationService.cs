@@ -32,7 +32,10 @@ namespace Ralrolio.Evolution.WCF.Client
 		private IService GetInvokationService(ref IService invokationClient)
 		{
 			if (invokationClient == null || GetInvokationServiceState(invokationClient) == CommunicationState.Faulted)
+			{
+				(invokationClient as ICommunicationObject)?.Abort();
 				invokationClient = GetInvokationClient();
+			}
 
 			return invokationClient;
 		}
@@ -81,7 +84,11 @@ namespace Ralrolio.Evolution.WCF.Client
 			binding.ReaderQuotas.MaxNameTableCharCount = Int32.MaxValue;
 
             if (Configuration.ChannelSettings.Authentication == ChannellAuthentication.Windows)
+			{
+				if (security == BasicHttpSecurityMode.None)
+					binding.Security.Mode = BasicHttpSecurityMode.TransportCredentialOnly;
 				binding.Security.Transport.ClientCredentialType = System.ServiceModel.HttpClientCredentialType.Windows;
+			}
 
 			return binding;
 		}

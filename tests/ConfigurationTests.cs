@@ -39,6 +39,10 @@ namespace Ralrolio.Evolution.WCF.Client.Tests
 			Assert.Equal(BasicHttpSecurityMode.None, plain.Security.Mode);
 			Assert.Equal(HttpClientCredentialType.None, plain.Security.Transport.ClientCredentialType);
 			Assert.Equal(new BasicHttpBinding().SendTimeout, plain.SendTimeout);
+
+			var windowsOverHttp = BindingOf(new ChannelSettings { URL = "http://127.0.0.1:1/", Authentication = ChannellAuthentication.Windows });
+			Assert.Equal(BasicHttpSecurityMode.TransportCredentialOnly, windowsOverHttp.Security.Mode);
+			Assert.Equal(HttpClientCredentialType.Windows, windowsOverHttp.Security.Transport.ClientCredentialType);
 		}
 	}
 }
