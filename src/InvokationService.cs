@@ -52,8 +52,7 @@ namespace Ralrolio.Evolution.WCF.Client
 		{
 			var address = GetServiceAddress();
 			var bindingConfig = GetBindingConfiguration(address);
-			var client = new ServiceClient(bindingConfig, address);
-			return client;
+			return new ServiceClient(bindingConfig, address);
 		}
 
         private bool IsDuplexCapableOS => Environment.OSVersion.Version >= new Version(CN_SupportedDuplexChanelOSMajorVersion, CN_SupportedDuplexChanelOSMinorVersion);
